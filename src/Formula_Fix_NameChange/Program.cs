@@ -17,8 +17,7 @@ namespace ConsoleApp4
                     {
                         DirectoryInfo di = new DirectoryInfo(args[0]);
                         int count = 0;
-                        FileInfo[] FileNames = di.GetFiles();
-                        foreach (FileInfo file in FileNames)
+                        foreach (FileInfo file in di.GetFiles())
                         {
                             string SourceFileName = file.Name;
                             bool MatchResult = Regex.IsMatch(SourceFileName, ".*(FZTR.+.PNG)", RegexOptions.IgnoreCase);
