@@ -20,8 +20,7 @@ namespace ConsoleApp4
                         foreach (FileInfo file in di.GetFiles())
                         {
                             string SourceFileName = file.Name;
-                            bool MatchResult = Regex.IsMatch(SourceFileName, ".*(FZTR.+.PNG)", RegexOptions.IgnoreCase);
-                            if (MatchResult)
+                            if (Regex.IsMatch(SourceFileName, ".*(FZTR.+.PNG)", RegexOptions.IgnoreCase))
                             {
 
                                 string NewFileName = SourceFileName.Substring(SourceFileName.IndexOf("FZTR", StringComparison.OrdinalIgnoreCase));
